@@ -24,7 +24,7 @@ namespace DBaccesstest
             //データベース接続オブジェクトを生成
             // （ポイントになるのでデータベースを変更）
             this.zaikoAdapter = new DBaccess.DBaccessDataSetTableAdapters.zaikoTableTableAdapter();
-            this.zaikoAdapter.ConnectionString = @"Data Source=(local);Initial Catalog=sampleDB;User ID=sa;Password=<password>;";
+            this.zaikoAdapter.ConnectionString = @"Data Source=localhost;Initial Catalog=sampleDB;User ID=sa;Password=<password>;";
             //トランザクションを開始
             this.transactionScope = new TransactionScope();
         }
